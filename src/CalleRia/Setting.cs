@@ -59,7 +59,7 @@ namespace CalleRia
 
             if (isUpdate)
             {
-                Common.Common.SetString("room_id", roomId);
+                CalleRia.SetString("room_id", roomId);
             }
         }
 
@@ -99,7 +99,7 @@ namespace CalleRia
 
                 if (isUpdate)
                 {
-                    Common.Common.SetString("font", font);
+                    CalleRia.SetString("font", font);
                 }
             }
 
@@ -114,7 +114,7 @@ namespace CalleRia
 
                 if (isUpdate)
                 {
-                    Common.Common.SetInt("fontSize", size);
+                    CalleRia.SetInt("fontSize", size);
                 }
             }
 
@@ -129,7 +129,7 @@ namespace CalleRia
 
                 if (isUpdate)
                 {
-                    Common.Common.SetColor("color", color);
+                    CalleRia.SetColor("color", color);
                 }
             }
 
@@ -144,7 +144,7 @@ namespace CalleRia
 
                 if (isUpdate)
                 {
-                    Common.Common.SetInt("textOpacity", opacity);
+                    CalleRia.SetInt("textOpacity", opacity);
                 }
             }
 
@@ -159,7 +159,7 @@ namespace CalleRia
 
                 if (isUpdate)
                 {
-                    Common.Common.SetColor("backgroundColor", backColor);
+                    CalleRia.SetColor("backgroundColor", backColor);
                 }
             }
 
@@ -174,7 +174,7 @@ namespace CalleRia
 
                 if (isUpdate)
                 {
-                    Common.Common.SetInt("backgroundOpacity", backOpacity);
+                    CalleRia.SetInt("backgroundOpacity", backOpacity);
                 }
             }
 
@@ -190,7 +190,7 @@ namespace CalleRia
 
                 if (isUpdate)
                 {
-                    Common.Common.SetBool("bold", bold);
+                    CalleRia.SetBool("bold", bold);
                 }
             }
 
@@ -205,7 +205,7 @@ namespace CalleRia
 
                 if (isUpdate)
                 {
-                    Common.Common.SetBool("italic", italic);
+                    CalleRia.SetBool("italic", italic);
                 }
             }
 
@@ -220,7 +220,7 @@ namespace CalleRia
 
                 if (isUpdate)
                 {
-                    Common.Common.SetBool("underline", underline);
+                    CalleRia.SetBool("underline", underline);
                 }
             }
 
@@ -235,7 +235,7 @@ namespace CalleRia
 
                 if (isUpdate)
                 {
-                    Common.Common.SetBool("outline", useOutline);
+                    CalleRia.SetBool("outline", useOutline);
                 }
             }
 
@@ -249,7 +249,7 @@ namespace CalleRia
 
                 if (isUpdate)
                 {
-                    Common.Common.SetColor("outlineColor", color);
+                    CalleRia.SetColor("outlineColor", color);
                 }
             }
 
@@ -265,7 +265,7 @@ namespace CalleRia
 
                 if (isUpdate)
                 {
-                    Common.Common.SetInt("outlineOpacity", outlineOpacity);
+                    CalleRia.SetInt("outlineOpacity", outlineOpacity);
                 }
             }
 
@@ -281,7 +281,7 @@ namespace CalleRia
 
                 if (isUpdate)
                 {
-                    Common.Common.SetInt("outlineSize", outlineSize);
+                    CalleRia.SetInt("outlineSize", outlineSize);
                 }
             }
 
@@ -359,7 +359,7 @@ namespace CalleRia
                 {
                     // What is saved is the re-serialised list, so deleted songs are dropped and
                     // ids renumber on the next load.
-                    Common.Common.SetString("free_list", list.ToSaveString());
+                    CalleRia.SetString("free_list", list.ToSaveString());
                 }
             }
 
@@ -374,7 +374,7 @@ namespace CalleRia
 
                 if (isUpdate)
                 {
-                    Common.Common.SetBool("use_free_list", isUseFreeList);
+                    CalleRia.SetBool("use_free_list", isUseFreeList);
                 }
             }
 
@@ -389,7 +389,7 @@ namespace CalleRia
 
                 if (isUpdate)
                 {
-                    Common.Common.SetBool("free_cut", isFreeCut);
+                    CalleRia.SetBool("free_cut", isFreeCut);
                 }
             }
 
@@ -404,7 +404,7 @@ namespace CalleRia
 
                 if (isUpdate)
                 {
-                    Common.Common.SetInt("free_play_mode", freePlayMode);
+                    CalleRia.SetInt("free_play_mode", freePlayMode);
                 }
             }
 
@@ -454,7 +454,7 @@ namespace CalleRia
 
                 if (isUpdate)
                 {
-                    Common.Common.SetInt("limit_mode", limitMode);
+                    CalleRia.SetInt("limit_mode", limitMode);
                 }
             }
             #endregion
@@ -471,7 +471,7 @@ namespace CalleRia
 
                 if (isUpdate)
                 {
-                    Common.Common.SetBool("cold_mode", isColdMode);
+                    CalleRia.SetBool("cold_mode", isColdMode);
                 }
             }
             #endregion
@@ -488,7 +488,7 @@ namespace CalleRia
 
                 if (isUpdate)
                 {
-                    Common.Common.SetInt("order_price", orderPrice);
+                    CalleRia.SetInt("order_price", orderPrice);
                 }
             }
             #endregion
@@ -505,7 +505,7 @@ namespace CalleRia
 
                 if (isUpdate)
                 {
-                    Common.Common.SetInt("cold_second", coldSecond);
+                    CalleRia.SetInt("cold_second", coldSecond);
                 }
             }
             #endregion
@@ -522,7 +522,7 @@ namespace CalleRia
 
                 if (isUpdate)
                 {
-                    Common.Common.SetInt("music_length", musicLength);
+                    CalleRia.SetInt("music_length", musicLength);
                 }
             }
             public Boolean getIsMusicLength()
@@ -536,7 +536,7 @@ namespace CalleRia
 
                 if (isUpdate)
                 {
-                    Common.Common.SetBool("is_music_length", isMusicLength);
+                    CalleRia.SetBool("is_music_length", isMusicLength);
                 }
             }
             #endregion
@@ -578,7 +578,7 @@ namespace CalleRia
 
                 if (isUpdate)
                 {
-                    Common.Common.SetBool("playing_info", isPlayingInfo);
+                    CalleRia.SetBool("playing_info", isPlayingInfo);
                 }
             }
             #endregion
@@ -595,7 +595,7 @@ namespace CalleRia
 
                 if (isUpdate)
                 {
-                    Common.Common.SetBool("lyrics", isLyrics);
+                    CalleRia.SetBool("lyrics", isLyrics);
                 }
             }
             #endregion
@@ -612,7 +612,7 @@ namespace CalleRia
 
                 if (isUpdate)
                 {
-                    Common.Common.SetBool("next_info", isNextInfo);
+                    CalleRia.SetBool("next_info", isNextInfo);
                 }
             }
             #endregion
@@ -629,7 +629,7 @@ namespace CalleRia
 
                 if (isUpdate)
                 {
-                    Common.Common.SetBool("order_info", isOrderInfo);
+                    CalleRia.SetBool("order_info", isOrderInfo);
                 }
             }
             #endregion
@@ -687,7 +687,7 @@ namespace CalleRia
 
                 if (isUpdate)
                 {
-                    Common.Common.SetString("host_method", hostMethod);
+                    CalleRia.SetString("host_method", hostMethod);
                 }
             }
             #endregion
@@ -709,7 +709,7 @@ namespace CalleRia
 
                 if (isUpdate)
                 {
-                    Common.Common.SetString("user_method", userMethod);
+                    CalleRia.SetString("user_method", userMethod);
                 }
             }
             #endregion

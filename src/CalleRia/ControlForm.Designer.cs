@@ -3,7 +3,7 @@ using System.Drawing;
 
 namespace CalleRia
 {
-    public partial class Form1
+    public partial class ControlForm
     {
         /// <summary>
         /// 必需的设计器变量。
@@ -1071,14 +1071,17 @@ namespace CalleRia
             this.label7.Text = "点歌方法:\r\n\r\n1. 歌名点歌: 直接输入歌名并点击添加按钮\r\n\r\n2. 歌名+歌手点歌: 输入\"歌名@歌手名\"并点击添加按钮\r\n\r\n3. 精确点歌: 直接输入网易云音乐音" +
 "乐ID并点击添加按钮\r\n   (例如点播邓紫棋的龙卷风, 直接输入\"29450548\"并点击添加按钮)";
             // 
-            // Form1
+            // ControlForm
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(8F, 15F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(546, 569);
             this.Controls.Add(this.settingTabControl);
-            this.Name = "Form1";
+            this.Name = "ControlForm";
             this.Text = "Form1";
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.ControlForm_FormClosing);
+            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.ControlForm_FormClosed);
+            this.Load += new System.EventHandler(this.ControlForm_Load);
             this.settingTabControl.ResumeLayout(false);
             this.tabPage1.ResumeLayout(false);
             this.playlistGroupBox.ResumeLayout(false);

@@ -1,0 +1,117 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Runtime.InteropServices;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace CalleRia.Tests
+{
+    /// <summary>
+    /// Runs test steps on one UI thread with a message loop, as the host program does.
+    /// </summary>
+    static class Ui
+    {
+        private static Control invoker;
+
+        static Ui()
+        {
+            // The UI thread must not touch this class's fields while this constructor waits for it.
+            ManualResetEvent ready = new ManualResetEvent(false);
+            Control control = null;
+            Thread thread = new Thread(() =>
+            {
+                control = new Control();
+                control.CreateControl();
+                IntPtr handle = control.Handle;
+                ready.Set();
+                Application.Run();
+            });
+            thread.IsBackground = true;
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.Start();
+            ready.WaitOne();
+            invoker = control;
+        }
+
+        public static T Get<T>(Func<T> step)
+        {
+            T result = default(T);
+            Exception error = null;
+            invoker.Invoke((MethodInvoker)(() =>
+            {
+                try { result = step(); } catch (Exception e) { error = e; }
+            }));
+            if (error != null)
+            {
+                throw new Exception("UI step failed", error);
+            }
+            return result;
+        }
+
+        public static void Run(Action step)
+        {
+            Get(() => { step(); return 0; });
+        }
+
+        public static Control Find(string name)
+        {
+            return CalleRia.form.Controls.Find(name, true).Single();
+        }
+
+        /// <summary>Shows the form with the tab that holds the named control selected.</summary>
+        public static T On<T>(string name) where T : Control
+        {
+            Control control = Find(name);
+            CalleRia.hwnd = 1;
+            CalleRia.show();
+            Control page = control;
+            while (!(page is TabPage))
+            {
+                page = page.Parent;
+            }
+            ((TabControl)page.Parent).SelectedTab = (TabPage)page;
+            return (T)control;
+        }
+    }
+
+    /// <summary>
+    /// Reads what the stand-in host window (stubs/winapi.c) prints for each WM_COPYDATA message.
+    /// </summary>
+    static class HostWindow
+    {
+        [DllImport("libc")] private static extern int dup(int fd);
+        [DllImport("libc")] private static extern int dup2(int fd, int fd2);
+        [DllImport("libc")] private static extern int close(int fd);
+        [DllImport("libc")] private static extern int open(string path, int flags, int mode);
+
+        /// <summary>Runs the step on the UI thread and returns "dwData text" of each message it sent.</summary>
+        public static List<string> Messages(Action step)
+        {
+            string path = Path.GetTempFileName();
+            int file = open(path, 1 | 64 | 512, 420);
+            int saved = dup(1);
+            dup2(file, 1);
+            try
+            {
+                Ui.Run(step);
+            }
+            finally
+            {
+                dup2(saved, 1);
+                close(saved);
+                close(file);
+            }
+            List<string> messages = File.ReadAllLines(path)
+                .Where(line => line.StartsWith("WM_COPYDATA "))
+                .Select(line => line.Substring(line.IndexOf("dwData=") + "dwData=".Length).Replace(" text=", " "))
+                .ToList();
+            File.Delete(path);
+            return messages;
+        }
+    }
+}
