@@ -197,6 +197,7 @@ namespace CalleRia
             this.pauseButton.TabIndex = 15;
             this.pauseButton.Text = "暂停";
             this.pauseButton.UseVisualStyleBackColor = true;
+            this.pauseButton.Click += new System.EventHandler(this.pauseButton_Click);
             // 
             // continueButton
             // 
@@ -207,6 +208,7 @@ namespace CalleRia
             this.continueButton.TabIndex = 14;
             this.continueButton.Text = "继续";
             this.continueButton.UseVisualStyleBackColor = true;
+            this.continueButton.Click += new System.EventHandler(this.continueButton_Click);
             // 
             // downerButton
             // 
@@ -217,6 +219,7 @@ namespace CalleRia
             this.downerButton.TabIndex = 13;
             this.downerButton.Text = "置底";
             this.downerButton.UseVisualStyleBackColor = true;
+            this.downerButton.Click += new System.EventHandler(this.downerButton_Click);
             // 
             // upperButton
             // 
@@ -227,6 +230,7 @@ namespace CalleRia
             this.upperButton.TabIndex = 12;
             this.upperButton.Text = "置顶";
             this.upperButton.UseVisualStyleBackColor = true;
+            this.upperButton.Click += new System.EventHandler(this.upperButton_Click);
             // 
             // showPlaylistButton
             // 
@@ -259,6 +263,7 @@ namespace CalleRia
             this.downButton.TabIndex = 9;
             this.downButton.Text = "下移";
             this.downButton.UseVisualStyleBackColor = true;
+            this.downButton.Click += new System.EventHandler(this.downButton_Click);
             // 
             // upButton
             // 
@@ -269,6 +274,7 @@ namespace CalleRia
             this.upButton.TabIndex = 8;
             this.upButton.Text = "上移";
             this.upButton.UseVisualStyleBackColor = true;
+            this.upButton.Click += new System.EventHandler(this.upButton_Click);
             // 
             // nextSongButton
             // 
@@ -279,6 +285,7 @@ namespace CalleRia
             this.nextSongButton.TabIndex = 6;
             this.nextSongButton.Text = "切歌";
             this.nextSongButton.UseVisualStyleBackColor = true;
+            this.nextSongButton.Click += new System.EventHandler(this.nextSongButton_Click);
             // 
             // refershButton
             // 
@@ -300,6 +307,7 @@ namespace CalleRia
             this.clearButton.TabIndex = 4;
             this.clearButton.Text = "清空";
             this.clearButton.UseVisualStyleBackColor = true;
+            this.clearButton.Click += new System.EventHandler(this.clearButton_Click);
             // 
             // deleteButton
             // 
@@ -310,6 +318,7 @@ namespace CalleRia
             this.deleteButton.TabIndex = 3;
             this.deleteButton.Text = "删除";
             this.deleteButton.UseVisualStyleBackColor = true;
+            this.deleteButton.Click += new System.EventHandler(this.deleteButton_Click);
             // 
             // addSongButton
             // 
@@ -320,6 +329,7 @@ namespace CalleRia
             this.addSongButton.TabIndex = 2;
             this.addSongButton.Text = "添加";
             this.addSongButton.UseVisualStyleBackColor = true;
+            this.addSongButton.Click += new System.EventHandler(this.addSongButton_Click);
             // 
             // addSongTextBox
             // 
@@ -405,6 +415,7 @@ namespace CalleRia
             this.playedClearButton.TabIndex = 4;
             this.playedClearButton.Text = "清空";
             this.playedClearButton.UseVisualStyleBackColor = true;
+            this.playedClearButton.Click += new System.EventHandler(this.playedClearButton_Click);
             // 
             // playedDeleteButton
             // 
@@ -415,6 +426,7 @@ namespace CalleRia
             this.playedDeleteButton.TabIndex = 3;
             this.playedDeleteButton.Text = "删除";
             this.playedDeleteButton.UseVisualStyleBackColor = true;
+            this.playedDeleteButton.Click += new System.EventHandler(this.playedDeleteButton_Click);
             // 
             // playedListView
             // 

@@ -120,8 +120,12 @@ namespace CalleRia
             showList(freeListView, MusicSystem.instance.setting.freeList.getFreeList().getShowList());
         }
 
+        /// <summary>
+        /// 显示列表, 之前选中的歌曲仍然选中, 以便连续上移下移
+        /// </summary>
         private static void showList(ListView view, List<Song> list)
         {
+            int selected = selectedId(view);
             view.BeginUpdate();
             view.Items.Clear();
             foreach (Song song in list)
@@ -133,8 +137,156 @@ namespace CalleRia
                 item.SubItems.Add(Common.Common.GetTimeHHMMSSByTimeStamp(song.orderTime));
                 item.Tag = song.id;
                 view.Items.Add(item);
+                item.Selected = song.id == selected;
             }
             view.EndUpdate();
+        }
+
+        /// <summary>
+        /// 选中行的歌曲id, 未选中时为-1
+        /// </summary>
+        private static int selectedId(ListView view)
+        {
+            return view.SelectedItems.Count > 0 ? (int)view.SelectedItems[0].Tag : -1;
+        }
+
+        /// <summary>
+        /// 对选中的歌曲执行操作并刷新列表, 未选中时什么也不做
+        /// </summary>
+        private void withSelected(ListView view, Action<int> action)
+        {
+            int id = selectedId(view);
+            if (id >= 0)
+            {
+                action(id);
+                refreshList();
+            }
+        }
+        #endregion
+
+        #region 播放
+        /// <summary>
+        /// 切歌: 正在播放的歌曲进入已播列表, 播放下一首点歌; 没有点歌且启用空闲列表时播放空闲列表的下一首
+        /// </summary>
+        private void playNext()
+        {
+            Playlist playlist = MusicSystem.instance.getPlaylist();
+            playlist.playover();
+            // setPlayingFirst在没有点歌时保留原值, 所以先清空
+            MusicSystem.instance.playingSong = null;
+            playlist.setPlayingFirst();
+            if (MusicSystem.instance.playingSong == null && MusicSystem.instance.setting.freeList.getIsUseFreeList())
+            {
+                MusicSystem.instance.playingSong = nextFreeSong();
+            }
+            play();
+        }
+
+        /// <summary>
+        /// 按播放方式选出空闲列表的下一首, 并记为lastFreeSong
+        /// </summary>
+        private Song nextFreeSong()
+        {
+            Setting.FreeList freeList = MusicSystem.instance.setting.freeList;
+            Song song = freeList.getFreePlayMode() == Setting.FreeList.FreePlayMode.RANDOM
+                ? freeList.getFreeList().selectRandom()
+                : freeList.getFreeList().selectNext(MusicSystem.instance.lastFreeSong);
+            if (song != null)
+            {
+                MusicSystem.instance.lastFreeSong = song;
+            }
+            return song;
+        }
+
+        /// <summary>
+        /// 通知宿主播放正在播放的歌曲(没有时为空)
+        /// </summary>
+        private void play()
+        {
+            Song song = MusicSystem.instance.playingSong;
+            MusicSystem.instance.isPlaying = song != null;
+            CalleRia.SetCurrentStr(Song.generateSearchWord(song));
+            refreshList();
+        }
+
+        private void nextSongButton_Click(object sender, EventArgs e)
+        {
+            playNext();
+        }
+
+        private void pauseButton_Click(object sender, EventArgs e)
+        {
+            MusicSystem.instance.isPlaying = false;
+            CalleRia.SetCurrentStr("");
+        }
+
+        private void continueButton_Click(object sender, EventArgs e)
+        {
+            play();
+        }
+        #endregion
+
+        #region 未播列表
+        /// <summary>
+        /// 主播点歌: 与观众点歌同样解析, "歌名", "歌名,歌手名"(半角或全角逗号)或音乐ID
+        /// </summary>
+        private void addSongButton_Click(object sender, EventArgs e)
+        {
+            if (MusicSystem.instance.getPlaylist().add("主播", "点歌," + addSongTextBox.Text, false) < 0)
+            {
+                MessageBox.Show("请输入歌名");
+                return;
+            }
+            addSongTextBox.Text = "";
+            if (MusicSystem.instance.isPlayingFree() && MusicSystem.instance.setting.freeList.getIsFreeCut())
+            {
+                playNext();
+            }
+            refreshList();
+        }
+
+        private void deleteButton_Click(object sender, EventArgs e)
+        {
+            withSelected(orderListListView, id => MusicSystem.instance.getPlaylist().delete(id));
+        }
+
+        private void clearButton_Click(object sender, EventArgs e)
+        {
+            MusicSystem.instance.getPlaylist().clearPlaylist();
+            refreshList();
+        }
+
+        private void upButton_Click(object sender, EventArgs e)
+        {
+            withSelected(orderListListView, MusicSystem.instance.getPlaylist().up);
+        }
+
+        private void downButton_Click(object sender, EventArgs e)
+        {
+            withSelected(orderListListView, MusicSystem.instance.getPlaylist().down);
+        }
+
+        private void upperButton_Click(object sender, EventArgs e)
+        {
+            withSelected(orderListListView, MusicSystem.instance.getPlaylist().upper);
+        }
+
+        private void downerButton_Click(object sender, EventArgs e)
+        {
+            withSelected(orderListListView, MusicSystem.instance.getPlaylist().downer);
+        }
+        #endregion
+
+        #region 已播列表
+        private void playedDeleteButton_Click(object sender, EventArgs e)
+        {
+            withSelected(playedListView, id => MusicSystem.instance.getPlaylist().delete(id));
+        }
+
+        private void playedClearButton_Click(object sender, EventArgs e)
+        {
+            MusicSystem.instance.getPlaylist().clearPlayedlist();
+            refreshList();
         }
         #endregion
     }

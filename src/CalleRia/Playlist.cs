@@ -637,6 +637,11 @@ namespace CalleRia
                     break;
                 }
             }
+            // 没有待播歌曲时不移动
+            if (extractPos < 0)
+            {
+                return;
+            }
 
 
             //found M
@@ -648,6 +653,11 @@ namespace CalleRia
                     tempSong = this.playlist[i_M];
                     break;
                 }
+            }
+            // 选中的是正在播放的歌曲时不移动, 否则第一首待播歌曲会被null覆盖
+            if (posM < 0)
+            {
+                return;
             }
 
 

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Runtime.InteropServices;
 using System.Threading;
 using System.Windows.Forms;
@@ -61,6 +62,45 @@ namespace CalleRia.Tests
         public static Control Find(string name)
         {
             return CalleRia.form.Controls.Find(name, true).Single();
+        }
+
+        /// <summary>Runs the step; a message box that it opens is read and closed. Returns its text, or null.</summary>
+        public static string MessageBoxOf(Action step)
+        {
+            string text = null;
+            Run(() =>
+            {
+                invoker.BeginInvoke((MethodInvoker)(() =>
+                {
+                    foreach (Form box in Application.OpenForms.Cast<Form>().Where(form => !(form is ControlForm)).ToList())
+                    {
+                        text = (string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box);
+                        box.Close();
+                    }
+                }));
+                step();
+            });
+            Run(() => { });
+            return text;
+        }
+
+        /// <summary>"歌名/歌手/点歌用户" of each row of the named list view.</summary>
+        public static string[] Rows(string view)
+        {
+            return Get(() => ((ListView)Find(view)).Items.Cast<ListViewItem>()
+                .Select(item => item.SubItems[1].Text + "/" + item.SubItems[2].Text + "/" + item.SubItems[3].Text).ToArray());
+        }
+
+        /// <summary>Selects the row of the named list view whose song has this name.</summary>
+        public static void Select(string view, string song)
+        {
+            Run(() => ((ListView)Find(view)).Items.Cast<ListViewItem>().Single(item => item.SubItems[1].Text == song).Selected = true);
+        }
+
+        /// <summary>Clicks the named button on its tab.</summary>
+        public static void Click(string button)
+        {
+            Run(() => On<Button>(button).PerformClick());
         }
 
         /// <summary>Shows the form with the tab that holds the named control selected.</summary>
