@@ -506,6 +506,7 @@ namespace CalleRia
             this.freePlayModeSequenceRadioButton.TabStop = true;
             this.freePlayModeSequenceRadioButton.Text = "随机播放";
             this.freePlayModeSequenceRadioButton.UseVisualStyleBackColor = true;
+            this.freePlayModeSequenceRadioButton.CheckedChanged += new System.EventHandler(this.freePlayModeRadioButton_CheckedChanged);
             // 
             // freePlayModeRandomRadioButton
             // 
@@ -518,6 +519,7 @@ namespace CalleRia
             this.freePlayModeRandomRadioButton.TabStop = true;
             this.freePlayModeRandomRadioButton.Text = "顺序循环播放";
             this.freePlayModeRandomRadioButton.UseVisualStyleBackColor = true;
+            this.freePlayModeRandomRadioButton.CheckedChanged += new System.EventHandler(this.freePlayModeRadioButton_CheckedChanged);
             // 
             // freeUseCheckBox
             // 
@@ -531,6 +533,7 @@ namespace CalleRia
             this.freeUseCheckBox.TabIndex = 16;
             this.freeUseCheckBox.Text = "启用空闲时播放此列表";
             this.freeUseCheckBox.UseVisualStyleBackColor = true;
+            this.freeUseCheckBox.CheckedChanged += new System.EventHandler(this.freeUseCheckBox_CheckedChanged);
             // 
             // freeGroupBox
             // 
@@ -566,6 +569,7 @@ namespace CalleRia
             this.freeCutCheckBox.TabIndex = 16;
             this.freeCutCheckBox.Text = "播放空闲列表时有用户点歌则立即切至用户点歌内容";
             this.freeCutCheckBox.UseVisualStyleBackColor = true;
+            this.freeCutCheckBox.CheckedChanged += new System.EventHandler(this.freeCutCheckBox_CheckedChanged);
             // 
             // freePauseButton
             // 
@@ -576,6 +580,7 @@ namespace CalleRia
             this.freePauseButton.TabIndex = 15;
             this.freePauseButton.Text = "暂停";
             this.freePauseButton.UseVisualStyleBackColor = true;
+            this.freePauseButton.Click += new System.EventHandler(this.pauseButton_Click);
             // 
             // freeContinueButton
             // 
@@ -586,6 +591,7 @@ namespace CalleRia
             this.freeContinueButton.TabIndex = 14;
             this.freeContinueButton.Text = "继续";
             this.freeContinueButton.UseVisualStyleBackColor = true;
+            this.freeContinueButton.Click += new System.EventHandler(this.continueButton_Click);
             // 
             // freeDownerButton
             // 
@@ -596,6 +602,7 @@ namespace CalleRia
             this.freeDownerButton.TabIndex = 13;
             this.freeDownerButton.Text = "置底";
             this.freeDownerButton.UseVisualStyleBackColor = true;
+            this.freeDownerButton.Click += new System.EventHandler(this.freeDownerButton_Click);
             // 
             // freeUpperButton
             // 
@@ -606,6 +613,7 @@ namespace CalleRia
             this.freeUpperButton.TabIndex = 12;
             this.freeUpperButton.Text = "置顶";
             this.freeUpperButton.UseVisualStyleBackColor = true;
+            this.freeUpperButton.Click += new System.EventHandler(this.freeUpperButton_Click);
             // 
             // freeDownButton
             // 
@@ -616,6 +624,7 @@ namespace CalleRia
             this.freeDownButton.TabIndex = 9;
             this.freeDownButton.Text = "下移";
             this.freeDownButton.UseVisualStyleBackColor = true;
+            this.freeDownButton.Click += new System.EventHandler(this.freeDownButton_Click);
             // 
             // freeUpButton
             // 
@@ -626,6 +635,7 @@ namespace CalleRia
             this.freeUpButton.TabIndex = 8;
             this.freeUpButton.Text = "上移";
             this.freeUpButton.UseVisualStyleBackColor = true;
+            this.freeUpButton.Click += new System.EventHandler(this.freeUpButton_Click);
             // 
             // freeNextSongButton
             // 
@@ -636,6 +646,7 @@ namespace CalleRia
             this.freeNextSongButton.TabIndex = 6;
             this.freeNextSongButton.Text = "切歌";
             this.freeNextSongButton.UseVisualStyleBackColor = true;
+            this.freeNextSongButton.Click += new System.EventHandler(this.freeNextSongButton_Click);
             // 
             // freeClearButton
             // 
@@ -646,6 +657,7 @@ namespace CalleRia
             this.freeClearButton.TabIndex = 4;
             this.freeClearButton.Text = "清空";
             this.freeClearButton.UseVisualStyleBackColor = true;
+            this.freeClearButton.Click += new System.EventHandler(this.freeClearButton_Click);
             // 
             // freeDeleteButton
             // 
@@ -656,6 +668,7 @@ namespace CalleRia
             this.freeDeleteButton.TabIndex = 3;
             this.freeDeleteButton.Text = "删除";
             this.freeDeleteButton.UseVisualStyleBackColor = true;
+            this.freeDeleteButton.Click += new System.EventHandler(this.freeDeleteButton_Click);
             // 
             // freeAddSongButton
             // 
@@ -666,6 +679,7 @@ namespace CalleRia
             this.freeAddSongButton.TabIndex = 2;
             this.freeAddSongButton.Text = "添加";
             this.freeAddSongButton.UseVisualStyleBackColor = true;
+            this.freeAddSongButton.Click += new System.EventHandler(this.freeAddSongButton_Click);
             // 
             // freeAddSongTextBox
             // 

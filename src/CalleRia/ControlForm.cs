@@ -151,15 +151,15 @@ namespace CalleRia
         }
 
         /// <summary>
-        /// 对选中的歌曲执行操作并刷新列表, 未选中时什么也不做
+        /// 对选中的歌曲执行操作, 再执行changed(刷新或保存); 未选中时什么也不做
         /// </summary>
-        private void withSelected(ListView view, Action<int> action)
+        private void withSelected(ListView view, Action<int> action, Action changed)
         {
             int id = selectedId(view);
             if (id >= 0)
             {
                 action(id);
-                refreshList();
+                changed();
             }
         }
         #endregion
@@ -247,7 +247,7 @@ namespace CalleRia
 
         private void deleteButton_Click(object sender, EventArgs e)
         {
-            withSelected(orderListListView, id => MusicSystem.instance.getPlaylist().delete(id));
+            withSelected(orderListListView, id => MusicSystem.instance.getPlaylist().delete(id), refreshList);
         }
 
         private void clearButton_Click(object sender, EventArgs e)
@@ -258,35 +258,136 @@ namespace CalleRia
 
         private void upButton_Click(object sender, EventArgs e)
         {
-            withSelected(orderListListView, MusicSystem.instance.getPlaylist().up);
+            withSelected(orderListListView, MusicSystem.instance.getPlaylist().up, refreshList);
         }
 
         private void downButton_Click(object sender, EventArgs e)
         {
-            withSelected(orderListListView, MusicSystem.instance.getPlaylist().down);
+            withSelected(orderListListView, MusicSystem.instance.getPlaylist().down, refreshList);
         }
 
         private void upperButton_Click(object sender, EventArgs e)
         {
-            withSelected(orderListListView, MusicSystem.instance.getPlaylist().upper);
+            withSelected(orderListListView, MusicSystem.instance.getPlaylist().upper, refreshList);
         }
 
         private void downerButton_Click(object sender, EventArgs e)
         {
-            withSelected(orderListListView, MusicSystem.instance.getPlaylist().downer);
+            withSelected(orderListListView, MusicSystem.instance.getPlaylist().downer, refreshList);
         }
         #endregion
 
         #region 已播列表
         private void playedDeleteButton_Click(object sender, EventArgs e)
         {
-            withSelected(playedListView, id => MusicSystem.instance.getPlaylist().delete(id));
+            withSelected(playedListView, id => MusicSystem.instance.getPlaylist().delete(id), refreshList);
         }
 
         private void playedClearButton_Click(object sender, EventArgs e)
         {
             MusicSystem.instance.getPlaylist().clearPlayedlist();
             refreshList();
+        }
+        #endregion
+
+        #region 空闲播放列表
+        private Playlist freeList()
+        {
+            return MusicSystem.instance.setting.freeList.getFreeList();
+        }
+
+        /// <summary>
+        /// 空闲列表改动后保存到宿主并刷新
+        /// </summary>
+        private void saveFreeList()
+        {
+            MusicSystem.instance.setting.freeList.setFreeList(freeList(), true);
+            refreshList();
+        }
+
+        /// <summary>
+        /// 每行一首: "x，歌名，歌手"或从列表复制的行, #开头的行跳过
+        /// </summary>
+        private void freeAddSongButton_Click(object sender, EventArgs e)
+        {
+            int success, existed, failed;
+            freeList().push(freeAddSongTextBox.Text, out success, out existed, out failed);
+            freeAddSongTextBox.Text = "";
+            if (success > 0)
+            {
+                saveFreeList();
+            }
+            MessageBox.Show("成功添加" + success + "首, 已存在" + existed + "首, 失败" + failed + "首");
+        }
+
+        private void freeDeleteButton_Click(object sender, EventArgs e)
+        {
+            withSelected(freeListView, id => freeList().delete(id), saveFreeList);
+        }
+
+        private void freeClearButton_Click(object sender, EventArgs e)
+        {
+            freeList().clear();
+            saveFreeList();
+        }
+
+        private void freeUpButton_Click(object sender, EventArgs e)
+        {
+            withSelected(freeListView, freeList().freeUp, saveFreeList);
+        }
+
+        private void freeDownButton_Click(object sender, EventArgs e)
+        {
+            withSelected(freeListView, freeList().freeDown, saveFreeList);
+        }
+
+        private void freeUpperButton_Click(object sender, EventArgs e)
+        {
+            withSelected(freeListView, freeList().freeUpper, saveFreeList);
+        }
+
+        private void freeDownerButton_Click(object sender, EventArgs e)
+        {
+            withSelected(freeListView, freeList().freeDowner, saveFreeList);
+        }
+
+        /// <summary>
+        /// 立即按播放方式播放空闲列表的下一首
+        /// </summary>
+        private void freeNextSongButton_Click(object sender, EventArgs e)
+        {
+            MusicSystem.instance.getPlaylist().playover();
+            MusicSystem.instance.playingSong = nextFreeSong();
+            play();
+        }
+
+        private void freeUseCheckBox_CheckedChanged(object sender, EventArgs e)
+        {
+            if (!isLoadingSetting)
+            {
+                MusicSystem.instance.setting.freeList.setIsUseFreeList(freeUseCheckBox.Checked, true);
+            }
+        }
+
+        private void freeCutCheckBox_CheckedChanged(object sender, EventArgs e)
+        {
+            if (!isLoadingSetting)
+            {
+                MusicSystem.instance.setting.freeList.setIsFreeCut(freeCutCheckBox.Checked, true);
+            }
+        }
+
+        /// <summary>
+        /// 单选框的名字与文字相反: 显示"随机播放"的是freePlayModeSequenceRadioButton
+        /// </summary>
+        private void freePlayModeRadioButton_CheckedChanged(object sender, EventArgs e)
+        {
+            if (!isLoadingSetting && ((RadioButton)sender).Checked)
+            {
+                MusicSystem.instance.setting.freeList.setFreePlayMode(sender == freePlayModeSequenceRadioButton
+                    ? Setting.FreeList.FreePlayMode.RANDOM
+                    : Setting.FreeList.FreePlayMode.SEQUENCE, true);
+            }
         }
         #endregion
     }

@@ -31,9 +31,6 @@ namespace CalleRia
         //点歌列表
         private Playlist playlist;
 
-        //免费歌曲列表
-        private Playlist freePlaylist;
-
         //礼包系统
         public Gift gift;
         //设置
@@ -83,7 +80,6 @@ namespace CalleRia
             this.isPlaying = false;
 
             this.playlist = new Playlist();
-            this.freePlaylist = new Playlist();
 
             this.isGalvatraMonitorThreadRunning = false;
 
@@ -138,9 +134,12 @@ namespace CalleRia
         {
             return this.playlist;
         }
+        /// <summary>
+        /// 空闲播放列表就是设置中的freeList, Set:载入的, 窗口显示的和切歌播放的是同一个对象
+        /// </summary>
         public Playlist getFreePlaylist()
         {
-            return this.freePlaylist;
+            return this.setting.freeList.getFreeList();
         }
 
         /// <summary>
@@ -149,7 +148,7 @@ namespace CalleRia
         /// </summary>
         internal void setFreePlaylist(Playlist playlist)
         {
-            freePlaylist = playlist;
+            this.setting.freeList.setFreeList(playlist, false);
         }
 
         /// <summary>

@@ -91,10 +91,10 @@ namespace CalleRia.Tests
                 .Select(item => item.SubItems[1].Text + "/" + item.SubItems[2].Text + "/" + item.SubItems[3].Text).ToArray());
         }
 
-        /// <summary>Selects the row of the named list view whose song has this name.</summary>
+        /// <summary>Shows the named list view and selects the row whose song has this name.</summary>
         public static void Select(string view, string song)
         {
-            Run(() => ((ListView)Find(view)).Items.Cast<ListViewItem>().Single(item => item.SubItems[1].Text == song).Selected = true);
+            Run(() => On<ListView>(view).Items.Cast<ListViewItem>().Single(item => item.SubItems[1].Text == song).Selected = true);
         }
 
         /// <summary>Clicks the named button on its tab.</summary>

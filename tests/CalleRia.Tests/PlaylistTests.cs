@@ -70,6 +70,36 @@ namespace CalleRia.Tests
         }
 
         [Fact]
+        public void TheSaveStringReadsBackWithoutDeletedSongs()
+        {
+            Playlist playlist = new Playlist("$%a@:@s@:@5@:@u@#@b@:@@:@6@:@v@#@c@:@t@:@7@:@w%$", true);
+            playlist.delete(Id(playlist, "b"));
+            Playlist read = new Playlist(playlist.ToSaveString(), true);
+            Assert.Equal(new[] { "1 a s 5 u True", "2 c t 7 w True" },
+                read.getShowList().Select(song => string.Join(" ", song.id, song.name, song.singer, song.orderTime, song.userName, song.isFree)));
+            Assert.Empty(new Playlist("a@:@s@:@5@:@u", true).getShowList());
+        }
+
+        [Fact]
+        public void PushCountsAddedExistingAndFailedLinesAndSkipsComments()
+        {
+            Playlist playlist = new Playlist();
+            int success, existed, failed;
+            playlist.push("1，a，s\r\n#2,b\r\n3\ta\t\ts\r\n4,,x\r\n5,c,未指定", out success, out existed, out failed);
+            Assert.Equal(new[] { 2, 1, 1 }, new[] { success, existed, failed });
+            Assert.Equal(new[] { "a/s", "c/" }, playlist.getShowList().Select(song => song.name + "/" + song.singer));
+        }
+
+        [Fact]
+        public void SelectRandomPicksOnlyShownSongs()
+        {
+            Playlist playlist = Queue("a", "b");
+            Assert.Null(new Playlist().selectRandom());
+            playlist.delete(Id(playlist, "a"));
+            Assert.All(Enumerable.Range(0, 20), i => Assert.Equal("b", playlist.selectRandom().name));
+        }
+
+        [Fact]
         public void SelectNextSkipsDeletedSongsAndWrapsRound()
         {
             Playlist playlist = Queue("a", "b", "c");

@@ -152,7 +152,6 @@ namespace CalleRia.Tests
                 Ui.Click("nextSongButton");
             }
             Assert.Equal(new[] { "a", "b", "c" }, Names("playedListView"));
-            Ui.Run(() => Ui.On<System.Windows.Forms.ListView>("playedListView"));
             Ui.Select("playedListView", "b");
             Ui.Click("playedDeleteButton");
             Assert.Equal(new[] { "a", "c" }, Names("playedListView"));
