@@ -533,7 +533,7 @@ namespace CalleRia
             this.freeUseCheckBox.TabIndex = 16;
             this.freeUseCheckBox.Text = "启用空闲时播放此列表";
             this.freeUseCheckBox.UseVisualStyleBackColor = true;
-            this.freeUseCheckBox.CheckedChanged += new System.EventHandler(this.freeUseCheckBox_CheckedChanged);
+            this.freeUseCheckBox.CheckedChanged += new System.EventHandler(this.settingCheckBox_CheckedChanged);
             // 
             // freeGroupBox
             // 
@@ -569,7 +569,7 @@ namespace CalleRia
             this.freeCutCheckBox.TabIndex = 16;
             this.freeCutCheckBox.Text = "播放空闲列表时有用户点歌则立即切至用户点歌内容";
             this.freeCutCheckBox.UseVisualStyleBackColor = true;
-            this.freeCutCheckBox.CheckedChanged += new System.EventHandler(this.freeCutCheckBox_CheckedChanged);
+            this.freeCutCheckBox.CheckedChanged += new System.EventHandler(this.settingCheckBox_CheckedChanged);
             // 
             // freePauseButton
             // 
@@ -768,6 +768,7 @@ namespace CalleRia
             this.isOrderInfoCheckBox.Name = "isOrderInfoCheckBox";
             this.isOrderInfoCheckBox.Size = new System.Drawing.Size(149, 19);
             this.isOrderInfoCheckBox.TabIndex = 3;
+            this.isOrderInfoCheckBox.CheckedChanged += new System.EventHandler(this.settingCheckBox_CheckedChanged);
             this.isOrderInfoCheckBox.Text = "显示点歌请求信息";
             this.isOrderInfoCheckBox.UseVisualStyleBackColor = true;
             // 
@@ -781,6 +782,7 @@ namespace CalleRia
             this.isNextInfoCheckBox.Name = "isNextInfoCheckBox";
             this.isNextInfoCheckBox.Size = new System.Drawing.Size(164, 19);
             this.isNextInfoCheckBox.TabIndex = 2;
+            this.isNextInfoCheckBox.CheckedChanged += new System.EventHandler(this.settingCheckBox_CheckedChanged);
             this.isNextInfoCheckBox.Text = "显示下一首歌曲信息";
             this.isNextInfoCheckBox.UseVisualStyleBackColor = true;
             // 
@@ -794,6 +796,7 @@ namespace CalleRia
             this.isLyricsCheckBox.Name = "isLyricsCheckBox";
             this.isLyricsCheckBox.Size = new System.Drawing.Size(89, 19);
             this.isLyricsCheckBox.TabIndex = 1;
+            this.isLyricsCheckBox.CheckedChanged += new System.EventHandler(this.settingCheckBox_CheckedChanged);
             this.isLyricsCheckBox.Text = "显示歌词";
             this.isLyricsCheckBox.UseVisualStyleBackColor = true;
             // 
@@ -807,6 +810,7 @@ namespace CalleRia
             this.isPlayingCheckBox.Name = "isPlayingCheckBox";
             this.isPlayingCheckBox.Size = new System.Drawing.Size(194, 19);
             this.isPlayingCheckBox.TabIndex = 0;
+            this.isPlayingCheckBox.CheckedChanged += new System.EventHandler(this.settingCheckBox_CheckedChanged);
             this.isPlayingCheckBox.Text = "显示正在播放的歌曲信息";
             this.isPlayingCheckBox.UseVisualStyleBackColor = true;
             // 
@@ -834,6 +838,7 @@ namespace CalleRia
             this.coldSecondTextBox.Name = "coldSecondTextBox";
             this.coldSecondTextBox.Size = new System.Drawing.Size(54, 25);
             this.coldSecondTextBox.TabIndex = 5;
+            this.coldSecondTextBox.TextChanged += new System.EventHandler(this.numberTextBox_TextChanged);
             this.coldSecondTextBox.Text = "60";
             // 
             // label16
@@ -856,6 +861,7 @@ namespace CalleRia
             this.isColdcheckBox.Name = "isColdcheckBox";
             this.isColdcheckBox.Size = new System.Drawing.Size(305, 19);
             this.isColdcheckBox.TabIndex = 3;
+            this.isColdcheckBox.CheckedChanged += new System.EventHandler(this.settingCheckBox_CheckedChanged);
             this.isColdcheckBox.Text = "启用点歌冷却, 冷却时间为          秒";
             this.isColdcheckBox.UseVisualStyleBackColor = true;
             // 
@@ -866,6 +872,7 @@ namespace CalleRia
             this.orderGiftPriceTextBox.Name = "orderGiftPriceTextBox";
             this.orderGiftPriceTextBox.Size = new System.Drawing.Size(68, 25);
             this.orderGiftPriceTextBox.TabIndex = 2;
+            this.orderGiftPriceTextBox.TextChanged += new System.EventHandler(this.numberTextBox_TextChanged);
             this.orderGiftPriceTextBox.Text = "200";
             // 
             // orderGiftRadioButton
@@ -877,6 +884,7 @@ namespace CalleRia
             this.orderGiftRadioButton.Name = "orderGiftRadioButton";
             this.orderGiftRadioButton.Size = new System.Drawing.Size(416, 19);
             this.orderGiftRadioButton.TabIndex = 1;
+            this.orderGiftRadioButton.CheckedChanged += new System.EventHandler(this.orderLimitRadioButton_CheckedChanged);
             this.orderGiftRadioButton.TabStop = true;
             this.orderGiftRadioButton.Text = "点歌系统启动后所送竹子达到         个, 可以点一首歌";
             this.orderGiftRadioButton.UseVisualStyleBackColor = true;
@@ -889,6 +897,7 @@ namespace CalleRia
             this.orderAnybodyRadioButton.Name = "orderAnybodyRadioButton";
             this.orderAnybodyRadioButton.Size = new System.Drawing.Size(148, 19);
             this.orderAnybodyRadioButton.TabIndex = 0;
+            this.orderAnybodyRadioButton.CheckedChanged += new System.EventHandler(this.orderLimitRadioButton_CheckedChanged);
             this.orderAnybodyRadioButton.Text = "任何人都可以点歌";
             this.orderAnybodyRadioButton.UseVisualStyleBackColor = true;
             // 
@@ -926,6 +935,7 @@ namespace CalleRia
             this.isU.Name = "isU";
             this.isU.Size = new System.Drawing.Size(74, 19);
             this.isU.TabIndex = 30;
+            this.isU.CheckedChanged += new System.EventHandler(this.settingCheckBox_CheckedChanged);
             this.isU.Text = "下划线";
             this.isU.UseVisualStyleBackColor = true;
             // 
@@ -937,6 +947,7 @@ namespace CalleRia
             this.isB.Name = "isB";
             this.isB.Size = new System.Drawing.Size(59, 19);
             this.isB.TabIndex = 29;
+            this.isB.CheckedChanged += new System.EventHandler(this.settingCheckBox_CheckedChanged);
             this.isB.Text = "加粗";
             this.isB.UseVisualStyleBackColor = true;
             // 
@@ -948,6 +959,7 @@ namespace CalleRia
             this.isI.Name = "isI";
             this.isI.Size = new System.Drawing.Size(59, 19);
             this.isI.TabIndex = 28;
+            this.isI.CheckedChanged += new System.EventHandler(this.settingCheckBox_CheckedChanged);
             this.isI.Text = "斜体";
             this.isI.UseVisualStyleBackColor = true;
             // 
@@ -968,6 +980,7 @@ namespace CalleRia
             this.sizeNumericUpDown.Name = "sizeNumericUpDown";
             this.sizeNumericUpDown.Size = new System.Drawing.Size(67, 25);
             this.sizeNumericUpDown.TabIndex = 27;
+            this.sizeNumericUpDown.ValueChanged += new System.EventHandler(this.sizeNumericUpDown_ValueChanged);
             this.sizeNumericUpDown.Value = new decimal(new int[] {
             48,
             0,
@@ -990,6 +1003,7 @@ namespace CalleRia
             this.backGroundAlpha.Name = "backGroundAlpha";
             this.backGroundAlpha.Size = new System.Drawing.Size(67, 25);
             this.backGroundAlpha.TabIndex = 25;
+            this.backGroundAlpha.TextChanged += new System.EventHandler(this.numberTextBox_TextChanged);
             this.backGroundAlpha.Text = "0";
             // 
             // label14
@@ -1008,6 +1022,7 @@ namespace CalleRia
             this.foreColorAplha.Name = "foreColorAplha";
             this.foreColorAplha.Size = new System.Drawing.Size(67, 25);
             this.foreColorAplha.TabIndex = 23;
+            this.foreColorAplha.TextChanged += new System.EventHandler(this.numberTextBox_TextChanged);
             this.foreColorAplha.Text = "100";
             // 
             // label15
@@ -1026,6 +1041,7 @@ namespace CalleRia
             this.fontButton.Name = "fontButton";
             this.fontButton.Size = new System.Drawing.Size(160, 31);
             this.fontButton.TabIndex = 21;
+            this.fontButton.Click += new System.EventHandler(this.fontButton_Click);
             this.fontButton.Text = "宋体";
             this.fontButton.TextAlign = System.Drawing.ContentAlignment.BottomCenter;
             this.fontButton.UseVisualStyleBackColor = true;
@@ -1038,6 +1054,7 @@ namespace CalleRia
             this.backgroundPanel.Name = "backgroundPanel";
             this.backgroundPanel.Size = new System.Drawing.Size(159, 31);
             this.backgroundPanel.TabIndex = 19;
+            this.backgroundPanel.Click += new System.EventHandler(this.colorPanel_Click);
             // 
             // label10
             // 
@@ -1056,6 +1073,7 @@ namespace CalleRia
             this.foreColorPanel.Name = "foreColorPanel";
             this.foreColorPanel.Size = new System.Drawing.Size(159, 31);
             this.foreColorPanel.TabIndex = 18;
+            this.foreColorPanel.Click += new System.EventHandler(this.colorPanel_Click);
             // 
             // label11
             // 

@@ -109,6 +109,107 @@ namespace CalleRia
         }
         #endregion
 
+        #region 修改设置
+        /// <summary>
+        /// 勾选框: 把勾选状态交给对应的setter并通知宿主
+        /// </summary>
+        private void settingCheckBox_CheckedChanged(object sender, EventArgs e)
+        {
+            if (isLoadingSetting)
+            {
+                return;
+            }
+            Setting setting = MusicSystem.instance.setting;
+            bool value = ((CheckBox)sender).Checked;
+            if (sender == isB) setting.font.setBold(value, true);
+            else if (sender == isI) setting.font.setItalic(value, true);
+            else if (sender == isU) setting.font.setUnderline(value, true);
+            else if (sender == isColdcheckBox) setting.orderLimit.setIsColdMode(value, true);
+            else if (sender == isPlayingCheckBox) setting.display.setIsPlayingInfo(value, true);
+            else if (sender == isLyricsCheckBox) setting.display.setIsLyrics(value, true);
+            else if (sender == isNextInfoCheckBox) setting.display.setIsNextInfo(value, true);
+            else if (sender == isOrderInfoCheckBox) setting.display.setIsOrderInfo(value, true);
+            else if (sender == freeUseCheckBox) setting.freeList.setIsUseFreeList(value, true);
+            else if (sender == freeCutCheckBox) setting.freeList.setIsFreeCut(value, true);
+        }
+
+        /// <summary>
+        /// 数字输入框: 不是数字时设置不变, 并重新显示设置值
+        /// </summary>
+        private void numberTextBox_TextChanged(object sender, EventArgs e)
+        {
+            if (isLoadingSetting)
+            {
+                return;
+            }
+            int value;
+            if (!int.TryParse(((TextBox)sender).Text, out value))
+            {
+                updateFormSetting();
+                return;
+            }
+            Setting setting = MusicSystem.instance.setting;
+            if (sender == foreColorAplha) setting.font.setOpacity(value, true);
+            else if (sender == backGroundAlpha) setting.font.setBackOpacity(value, true);
+            else if (sender == orderGiftPriceTextBox) setting.orderLimit.setOrderPrice(value, true);
+            else if (sender == coldSecondTextBox) setting.orderLimit.setColdSecond(value, true);
+        }
+
+        private void sizeNumericUpDown_ValueChanged(object sender, EventArgs e)
+        {
+            if (!isLoadingSetting)
+            {
+                MusicSystem.instance.setting.font.setSize((int)sizeNumericUpDown.Value, true);
+            }
+        }
+
+        private void orderLimitRadioButton_CheckedChanged(object sender, EventArgs e)
+        {
+            if (!isLoadingSetting && ((RadioButton)sender).Checked)
+            {
+                MusicSystem.instance.setting.orderLimit.setLimitMode(sender == orderAnybodyRadioButton
+                    ? Setting.OrderLimit.LimitMode.ANYBODY
+                    : Setting.OrderLimit.LimitMode.GIFT, true);
+            }
+        }
+
+        private void fontButton_Click(object sender, EventArgs e)
+        {
+            using (FontDialog dialog = new FontDialog())
+            {
+                if (dialog.ShowDialog(this) == DialogResult.OK)
+                {
+                    MusicSystem.instance.setting.font.setFont(dialog.Font.Name, true);
+                    fontButton.Text = dialog.Font.Name;
+                }
+            }
+        }
+
+        /// <summary>
+        /// 颜色面板: 选择的颜色交给setColor或setBackColor, 并显示在面板上
+        /// </summary>
+        private void colorPanel_Click(object sender, EventArgs e)
+        {
+            Panel panel = (Panel)sender;
+            using (ColorDialog dialog = new ColorDialog())
+            {
+                dialog.Color = panel.BackColor;
+                if (dialog.ShowDialog(this) == DialogResult.OK)
+                {
+                    if (panel == foreColorPanel)
+                    {
+                        MusicSystem.instance.setting.font.setColor(dialog.Color, true);
+                    }
+                    else
+                    {
+                        MusicSystem.instance.setting.font.setBackColor(dialog.Color, true);
+                    }
+                    panel.BackColor = dialog.Color;
+                }
+            }
+        }
+        #endregion
+
         #region 列表
         /// <summary>
         /// 三个列表视图显示当前的未播列表, 已播列表和空闲播放列表
@@ -359,22 +460,6 @@ namespace CalleRia
             MusicSystem.instance.getPlaylist().playover();
             MusicSystem.instance.playingSong = nextFreeSong();
             play();
-        }
-
-        private void freeUseCheckBox_CheckedChanged(object sender, EventArgs e)
-        {
-            if (!isLoadingSetting)
-            {
-                MusicSystem.instance.setting.freeList.setIsUseFreeList(freeUseCheckBox.Checked, true);
-            }
-        }
-
-        private void freeCutCheckBox_CheckedChanged(object sender, EventArgs e)
-        {
-            if (!isLoadingSetting)
-            {
-                MusicSystem.instance.setting.freeList.setIsFreeCut(freeCutCheckBox.Checked, true);
-            }
         }
 
         /// <summary>
