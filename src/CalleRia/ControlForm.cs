@@ -218,7 +218,7 @@ namespace CalleRia
         {
             showList(orderListListView, MusicSystem.instance.getPlaylist().getShowList());
             showList(playedListView, MusicSystem.instance.getPlaylist().getPlayedList());
-            showList(freeListView, MusicSystem.instance.setting.freeList.getFreeList().getShowList());
+            showList(freeListView, MusicSystem.instance.getFreePlaylist().getShowList());
         }
 
         /// <summary>
@@ -288,10 +288,9 @@ namespace CalleRia
         /// </summary>
         private Song nextFreeSong()
         {
-            Setting.FreeList freeList = MusicSystem.instance.setting.freeList;
-            Song song = freeList.getFreePlayMode() == Setting.FreeList.FreePlayMode.RANDOM
-                ? freeList.getFreeList().selectRandom()
-                : freeList.getFreeList().selectNext(MusicSystem.instance.lastFreeSong);
+            Song song = MusicSystem.instance.setting.freeList.getFreePlayMode() == Setting.FreeList.FreePlayMode.RANDOM
+                ? MusicSystem.instance.getFreePlaylist().selectRandom()
+                : MusicSystem.instance.getFreePlaylist().selectNext(MusicSystem.instance.lastFreeSong);
             if (song != null)
             {
                 MusicSystem.instance.lastFreeSong = song;
@@ -343,7 +342,10 @@ namespace CalleRia
             {
                 playNext();
             }
-            refreshList();
+            else
+            {
+                refreshList();
+            }
         }
 
         private void deleteButton_Click(object sender, EventArgs e)
@@ -392,17 +394,12 @@ namespace CalleRia
         #endregion
 
         #region 空闲播放列表
-        private Playlist freeList()
-        {
-            return MusicSystem.instance.setting.freeList.getFreeList();
-        }
-
         /// <summary>
         /// 空闲列表改动后保存到宿主并刷新
         /// </summary>
         private void saveFreeList()
         {
-            MusicSystem.instance.setting.freeList.setFreeList(freeList(), true);
+            MusicSystem.instance.setting.freeList.setFreeList(MusicSystem.instance.getFreePlaylist(), true);
             refreshList();
         }
 
@@ -412,7 +409,7 @@ namespace CalleRia
         private void freeAddSongButton_Click(object sender, EventArgs e)
         {
             int success, existed, failed;
-            freeList().push(freeAddSongTextBox.Text, out success, out existed, out failed);
+            MusicSystem.instance.getFreePlaylist().push(freeAddSongTextBox.Text, out success, out existed, out failed);
             freeAddSongTextBox.Text = "";
             if (success > 0)
             {
@@ -423,33 +420,33 @@ namespace CalleRia
 
         private void freeDeleteButton_Click(object sender, EventArgs e)
         {
-            withSelected(freeListView, id => freeList().delete(id), saveFreeList);
+            withSelected(freeListView, id => MusicSystem.instance.getFreePlaylist().delete(id), saveFreeList);
         }
 
         private void freeClearButton_Click(object sender, EventArgs e)
         {
-            freeList().clear();
+            MusicSystem.instance.getFreePlaylist().clear();
             saveFreeList();
         }
 
         private void freeUpButton_Click(object sender, EventArgs e)
         {
-            withSelected(freeListView, freeList().freeUp, saveFreeList);
+            withSelected(freeListView, MusicSystem.instance.getFreePlaylist().freeUp, saveFreeList);
         }
 
         private void freeDownButton_Click(object sender, EventArgs e)
         {
-            withSelected(freeListView, freeList().freeDown, saveFreeList);
+            withSelected(freeListView, MusicSystem.instance.getFreePlaylist().freeDown, saveFreeList);
         }
 
         private void freeUpperButton_Click(object sender, EventArgs e)
         {
-            withSelected(freeListView, freeList().freeUpper, saveFreeList);
+            withSelected(freeListView, MusicSystem.instance.getFreePlaylist().freeUpper, saveFreeList);
         }
 
         private void freeDownerButton_Click(object sender, EventArgs e)
         {
-            withSelected(freeListView, freeList().freeDowner, saveFreeList);
+            withSelected(freeListView, MusicSystem.instance.getFreePlaylist().freeDowner, saveFreeList);
         }
 
         /// <summary>
