@@ -405,19 +405,21 @@ namespace CalleRia
                 // empty body from a failed request.
                 request.Timeout = 15000;
                 request.ServicePoint.Expect100Continue = false;
-                HttpWebResponse response = request.GetResponse() as HttpWebResponse;
-                Stream stream = response.GetResponseStream();
-                // Decompressed by hand because automatic decompression is not enabled on the
-                // request.
-                if (response.ContentEncoding.ToLower().Contains("gzip"))//解压  
+                using (HttpWebResponse response = request.GetResponse() as HttpWebResponse)
                 {
-                    stream = new System.IO.Compression.GZipStream(stream, System.IO.Compression.CompressionMode.Decompress);
+                    Stream stream = response.GetResponseStream();
+                    // Decompressed by hand because automatic decompression is not enabled on the
+                    // request.
+                    if (response.ContentEncoding.ToLower().Contains("gzip"))//解压  
+                    {
+                        stream = new System.IO.Compression.GZipStream(stream, System.IO.Compression.CompressionMode.Decompress);
+                    }
+                    using (StreamReader reader = new StreamReader(stream, Encoding.UTF8))
+                    {
+                        string result = reader.ReadToEnd();
+                        return result;
+                    }
                 }
-                StreamReader reader = new StreamReader(stream, Encoding.UTF8);
-                string result = reader.ReadToEnd();
-                response.Close();
-                reader.Close();
-                return result;
             }
             catch
             {

@@ -593,7 +593,7 @@ namespace CalleRia
                 }
             }
 
-            if (extractPos < this.playlist.Count && extractPos > 0)
+            if (extractPos < this.playlist.Count && extractPos > 0 && posM >= 0)
             {
                 //交换两个元素
                 tempSong = this.playlist[extractPos];
@@ -703,6 +703,10 @@ namespace CalleRia
                 }
             }
 
+            if (posM < 0)
+            {
+                return;
+            }
 
             for (int i_out = posM; i_out > 0; i_out--)
             {
@@ -780,6 +784,10 @@ namespace CalleRia
                     tempSong = this.playlist[i_M];
                     break;
                 }
+            }
+            if (posM < 0)
+            {
+                return;
             }
 
             for (int i_out = posM; i_out < this.playlist.Count - 1; i_out++)
@@ -905,7 +913,8 @@ namespace CalleRia
         #region 输入
         /// <summary>
         /// Reads output's format back. Padding tabs are collapsed first, so each line splits into
-        /// four fields; the id and user are dropped.
+        /// id, name, singer, user and the empty field after the line's last tab (four fields when
+        /// the user is empty); the id and user are dropped.
         /// </summary>
         public static List<Song> input(String s)
         {
@@ -922,7 +931,7 @@ namespace CalleRia
             foreach (string line in lines)
             {
                 String[] s_song = Regex.Split(line, "\t", RegexOptions.IgnoreCase);
-                if (s_song != null && s_song.Length == 4)
+                if (s_song != null && s_song.Length >= 4)
                 {
                     Song song = new Song();
                     song.name = s_song[1];

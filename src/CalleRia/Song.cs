@@ -39,19 +39,19 @@ namespace CalleRia
 			// a space, and repeated prefixes are stripped too.
 			while (orderString.StartsWith("点歌,"))
 			{
-				orderString = orderString.Replace("点歌,", "");
+				orderString = orderString.Substring("点歌,".Length);
 				orderString = orderString.Trim();
 				flag = true;
 			}
 			while (orderString.StartsWith("点歌，"))
 			{
-				orderString = orderString.Replace("点歌，", "");
+				orderString = orderString.Substring("点歌，".Length);
 				orderString = orderString.Trim();
 				flag = true;
 			}
 			while (orderString.StartsWith("点歌 "))
 			{
-				orderString = orderString.Replace("点歌 ", "");
+				orderString = orderString.Substring("点歌 ".Length);
 				orderString = orderString.Trim();
 				flag = true;
 			}

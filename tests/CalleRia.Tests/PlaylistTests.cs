@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Linq;
 using Xunit;
 
@@ -44,6 +45,20 @@ namespace CalleRia.Tests
             alone.setPlayingFirst();
             alone.upper(Id(alone, "p"));
             Assert.Equal(new[] { "p*" }, Shown(alone));
+
+            Playlist idle = Queue("x", "a", "b");
+            idle.delete(Id(idle, "x"));
+            idle.freeUpper(99);
+            idle.freeDowner(99);
+            idle.freeDown(99);
+            Assert.Equal(new[] { "a", "b" }, Shown(idle));
+        }
+
+        [Fact]
+        public void InputReadsOutputBack()
+        {
+            List<Song> songs = new List<Song> { new Song { name = "晴天", singer = "周杰伦", userName = "u" }, new Song { name = "a name of over sixteen" } };
+            Assert.Equal(new[] { "晴天/周杰伦", "a name of over sixteen/" }, Playlist.input(Playlist.output(songs)).Select(song => song.name + "/" + song.singer));
         }
 
         [Fact]
