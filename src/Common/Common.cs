@@ -100,17 +100,19 @@ namespace Common
                 request.Method = "GET";
                 request.Timeout = 15000;
                 request.ServicePoint.Expect100Continue = false;
-                HttpWebResponse response = request.GetResponse() as HttpWebResponse;
-                Stream stream = response.GetResponseStream();
-                if (response.ContentEncoding.ToLower().Contains("gzip"))//解压  
+                using (HttpWebResponse response = request.GetResponse() as HttpWebResponse)
                 {
-                    stream = new System.IO.Compression.GZipStream(stream, System.IO.Compression.CompressionMode.Decompress);
+                    Stream stream = response.GetResponseStream();
+                    if (response.ContentEncoding.ToLower().Contains("gzip"))//解压  
+                    {
+                        stream = new System.IO.Compression.GZipStream(stream, System.IO.Compression.CompressionMode.Decompress);
+                    }
+                    using (StreamReader reader = new StreamReader(stream, Encoding.UTF8))
+                    {
+                        string result = reader.ReadToEnd();
+                        return result;
+                    }
                 }
-                StreamReader reader = new StreamReader(stream, Encoding.UTF8);
-                string result = reader.ReadToEnd();
-                response.Close();
-                reader.Close();
-                return result;
             }
             catch
             {
@@ -144,32 +146,31 @@ namespace Common
         }
         public static Encoding GetFileEncodeType(string filename)
         {
-            FileStream fs = new FileStream(filename, FileMode.Open, FileAccess.Read);
-            Encoding r = System.Text.Encoding.Default;
-            BinaryReader br = new BinaryReader(fs, System.Text.Encoding.Default);
+            using (FileStream fs = new FileStream(filename, FileMode.Open, FileAccess.Read))
+            {
+                Encoding r = System.Text.Encoding.Default;
+                BinaryReader br = new BinaryReader(fs, System.Text.Encoding.Default);
 
-            // TryParse leaves i at 0 for files over int.MaxValue bytes, so nothing is read.
-            int i; int.TryParse(fs.Length.ToString(), out i);
-            Byte[] ss = br.ReadBytes(i);
-            // An empty file makes ss empty: IsUTF8Bytes returns true and UTF8 is chosen before the
-            // index checks run. Files of 1 or 2 bytes that fail the UTF-8 check throw
-            // IndexOutOfRangeException.
-            if (IsUTF8Bytes(ss) || (ss[0] == 0xEF && ss[1] == 0xBB && ss[2] == 0xBF))
-            {
-                r = System.Text.Encoding.UTF8;
+                // TryParse leaves i at 0 for files over int.MaxValue bytes, so nothing is read.
+                int i; int.TryParse(fs.Length.ToString(), out i);
+                Byte[] ss = br.ReadBytes(i);
+                // An empty file makes ss empty: IsUTF8Bytes returns true and UTF8 is chosen before the
+                // index checks run. Files of 1 or 2 bytes that fail the UTF-8 check get the default.
+                if (IsUTF8Bytes(ss) || (ss.Length > 2 && ss[0] == 0xEF && ss[1] == 0xBB && ss[2] == 0xBF))
+                {
+                    r = System.Text.Encoding.UTF8;
+                }
+                else if (ss.Length > 2 && ss[0] == 0xFE && ss[1] == 0xFF && ss[2] == 0x00)
+                {
+                    r = Encoding.BigEndianUnicode;
+                }
+                else if (ss.Length > 2 && ss[0] == 0xFF && ss[1] == 0xFE && ss[2] == 0x41)
+                {
+                    r = Encoding.Unicode;
+                }
+                br.Close();
+                return r;
             }
-            else if (ss[0] == 0xFE && ss[1] == 0xFF && ss[2] == 0x00)
-            {
-                r = Encoding.BigEndianUnicode;
-            }
-            else if (ss[0] == 0xFF && ss[1] == 0xFE && ss[2] == 0x41)
-            {
-                r = Encoding.Unicode;
-            }
-            // The stream is closed only on this path; an exception above leaves the file handle
-            // open.
-            br.Close();
-            return r;
         }
 
         private static bool IsUTF8Bytes(byte[] data)
