@@ -206,11 +206,10 @@ namespace Common
                     charByteCounter--;
                 }
             }
-            // Data that ends in the middle of a multi-byte sequence throws instead of returning
-            // false, so the exception reaches GetFileEncodeType's caller.
+            // Data that ends in the middle of a multi-byte sequence is not UTF-8.
             if (charByteCounter > 1)
             {
-                throw new Exception("非预期的byte格式");
+                return false;
             }
             return true;
         }
@@ -219,38 +218,42 @@ namespace Common
         {
             string registData;
 
-            // OpenSubKey returns null when the key is missing, and the next line then throws; the
-            // keys are opened writable but never closed.
-            RegistryKey regist = root.OpenSubKey(key, true);//要修改下HKEY_CLASSES_ROOT 对应的主键名 其他主键名不变
-
-            RegistryKey aimdir = regist.OpenSubKey(subkey, true);//要修改下HKEY_CLASSES_ROOT 对应的主键名 其他主键名不变
-
-            registData = aimdir.GetValue(name) == null ? "" : aimdir.GetValue(name).ToString();
+            // OpenSubKey returns null when the key is missing, which gives ""; the keys are opened
+            // writable and closed on return.
+            using (RegistryKey regist = root.OpenSubKey(key, true))//要修改下HKEY_CLASSES_ROOT 对应的主键名 其他主键名不变
+            using (RegistryKey aimdir = regist?.OpenSubKey(subkey, true))//要修改下HKEY_CLASSES_ROOT 对应的主键名 其他主键名不变
+            {
+                registData = aimdir?.GetValue(name) == null ? "" : aimdir.GetValue(name).ToString();
+            }
             return registData;
         }
         public static void SetRegeditData(RegistryKey root,string key, string subkey, string name, string tovalue)
         {
-            RegistryKey regist = root.OpenSubKey(key, true); //要修改下HKEY_CLASSES_ROOT 对应的主键名 其他主键名不变
-            // CreateSubKey opens the subkey, or creates it when it does not exist.
-            RegistryKey aimdir = regist.CreateSubKey(subkey);
-            aimdir.SetValue(name, tovalue);
+            // CreateSubKey opens the key or subkey, or creates it when it does not exist.
+            using (RegistryKey regist = root.CreateSubKey(key)) //要修改下HKEY_CLASSES_ROOT 对应的主键名 其他主键名不变
+            using (RegistryKey aimdir = regist.CreateSubKey(subkey))
+            {
+                aimdir.SetValue(name, tovalue);
+            }
         }
 
         public static void DeleteRegist(string name)
         {
             RegistryKey root = Registry.LocalMachine;
-            RegistryKey software = root.OpenSubKey("SOFTWARE", true);
+            using (RegistryKey software = root.OpenSubKey("SOFTWARE", true))
             // Uses a fixed key under HKLM\SOFTWARE with write access, which needs administrator
-            // rights; if the key is missing, folder is null and the next call throws.
-            RegistryKey folder = software.OpenSubKey("XXX", true);
-            string[] RegistName = folder.GetSubKeyNames();
-            foreach (string i in RegistName)
+            // rights; if the key is missing, folder is null and there is nothing to delete.
+            using (RegistryKey folder = software.OpenSubKey("XXX", true))
             {
-                // Names are compared case-sensitively, while registry key names are not, so a name
-                // that differs only in case is not matched.
-                if (i == name)
+                string[] RegistName = folder == null ? new string[0] : folder.GetSubKeyNames();
+                foreach (string i in RegistName)
                 {
-                    folder.DeleteSubKeyTree(name);
+                    // Names are compared case-sensitively, while registry key names are not, so a name
+                    // that differs only in case is not matched.
+                    if (i == name)
+                    {
+                        folder.DeleteSubKeyTree(name);
+                    }
                 }
             }
         }
@@ -261,16 +264,18 @@ namespace Common
             string[] subkeyNames;
 
             RegistryKey root = Registry.LocalMachine;
-            RegistryKey software = root.OpenSubKey("SOFTWARE", true);
-            RegistryKey folder = software.OpenSubKey("XXX", true);
-            subkeyNames = folder.GetSubKeyNames();
-
-            foreach (string keyName in subkeyNames)
+            using (RegistryKey software = root.OpenSubKey("SOFTWARE", true))
+            using (RegistryKey folder = software.OpenSubKey("XXX", true))
             {
-                if (keyName == name)
+                subkeyNames = folder == null ? new string[0] : folder.GetSubKeyNames();
+
+                foreach (string keyName in subkeyNames)
                 {
-                    _exit = true;
-                    return _exit;
+                    if (keyName == name)
+                    {
+                        _exit = true;
+                        return _exit;
+                    }
                 }
             }
             return _exit;
