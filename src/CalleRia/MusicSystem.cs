@@ -72,7 +72,7 @@ namespace CalleRia
         private MusicSystem()
         {
             //系统状态
-            this.sysState = -1;
+            this.sysState = SysState.STOPPED;
             //点歌平台
             this.songPlatform = SongPlatform.WANGYI;
 

@@ -83,14 +83,14 @@ namespace CalleRia
         #region 获取保存字符串
         //获取保存字符串
         public string ToSaveString() {
-            // Deleted songs (state -1) are left out, and queued, playing and played songs are all
+            // Deleted songs are left out, and queued, playing and played songs are all
             // saved alike.
             string saveString = Playlist.SAVE_FLAG_START;
 
             for (int i = 0; i < this.playlist.Count; i++) {
                 Song song = this.playlist[i];
                 string songString = "";
-                if (song.state != -1) {
+                if (song.state != Song.State.DELETE) {
                     songString = 
                         song.name + Playlist.SAVE_FLAG_SONG_INFO_SPACE + 
                         song.singer + Playlist.SAVE_FLAG_SONG_INFO_SPACE +
@@ -130,8 +130,8 @@ namespace CalleRia
                 if (song != null)
                 {
                     // Shows queued songs plus the one playing.
-                    if (song.state == 1 ||
-                        song.state == 11
+                    if (song.state == Song.State.ORDER ||
+                        song.state == Song.State.PLAYING
                         )
                     {
                         result.Add(song);
@@ -155,7 +155,7 @@ namespace CalleRia
                 Song song = this.playlist[i];
                 if (song != null)
                 {
-                    if (song.state == 12)
+                    if (song.state == Song.State.PLAY_OVER)
                     {
                         result.Add(song);
                     }
@@ -271,7 +271,7 @@ namespace CalleRia
             // Marks everything deleted, including the playing song and played history.
             for (int i = 0; i < this.playlist.Count; i++)
             {
-                this.playlist[i].state = -1;
+                this.playlist[i].state = Song.State.DELETE;
             }
         }
 
@@ -280,9 +280,9 @@ namespace CalleRia
         {
             for (int i = 0; i < this.playlist.Count; i++)
             {
-                if (this.playlist[i].state == 1 || this.playlist[i].state == 11)
+                if (this.playlist[i].state == Song.State.ORDER || this.playlist[i].state == Song.State.PLAYING)
                 {
-                    this.playlist[i].state = -1;
+                    this.playlist[i].state = Song.State.DELETE;
                 }
             }
         }
@@ -292,9 +292,9 @@ namespace CalleRia
         {
             for (int i = 0; i < this.playlist.Count; i++)
             {
-                if (this.playlist[i].state == 12)
+                if (this.playlist[i].state == Song.State.PLAY_OVER)
                 {
-                    this.playlist[i].state = -1;
+                    this.playlist[i].state = Song.State.DELETE;
                 }
             }
         }
@@ -315,7 +315,7 @@ namespace CalleRia
                 {
                     if (song.id == id)
                     {
-                        song.state = -1;
+                        song.state = Song.State.DELETE;
                         return true;
                     }
                 }
@@ -330,15 +330,15 @@ namespace CalleRia
         //完成播放
         public Boolean playover()
         {
-            // Ends only the first playing song found (state 11 to 12).
+            // Ends only the first playing song found.
             for (int i = 0; i < this.playlist.Count; i++)
             {
                 Song song = this.playlist[i];
                 if (song != null)
                 {
-                    if (song.state == 11)
+                    if (song.state == Song.State.PLAYING)
                     {
-                        this.playlist[i].state = 12;
+                        this.playlist[i].state = Song.State.PLAY_OVER;
                         return true;
                     }
                 }
@@ -357,7 +357,7 @@ namespace CalleRia
                 {
                     if (song.id == id)
                     {
-                        song.state = 12;
+                        song.state = Song.State.PLAY_OVER;
                         return true;
                     }
                 }
@@ -431,7 +431,7 @@ namespace CalleRia
             int startPos = -1;
             for (; i_start < this.playlist.Count; i_start++)
             {
-                if (this.playlist[i_start] != null && this.playlist[i_start].state == 11)
+                if (this.playlist[i_start] != null && this.playlist[i_start].state == Song.State.PLAYING)
                 {
                     startPos = i_start;
                     break;
@@ -451,7 +451,7 @@ namespace CalleRia
             int extractPos = -1;
             for (; i_extract > startPos; i_extract--)
             {
-                if (this.playlist[i_extract] != null && this.playlist[i_extract].state == 1)
+                if (this.playlist[i_extract] != null && this.playlist[i_extract].state == Song.State.ORDER)
                 {
                     extractPos = i_extract;
                     break;
@@ -496,7 +496,7 @@ namespace CalleRia
             int extractPos = 0;
             for (; i_extract > -1; i_extract--)
             {
-                if (this.playlist[i_extract] != null && this.playlist[i_extract].state != -1)
+                if (this.playlist[i_extract] != null && this.playlist[i_extract].state != Song.State.DELETE)
                 {
                     extractPos = i_extract;
                     break;
@@ -529,7 +529,7 @@ namespace CalleRia
             for (int i = 0; i < this.playlist.Count; i++)
             {
                 Song song = this.playlist[i];
-                if (song != null && song.state != 11 && song.id == id)
+                if (song != null && song.state != Song.State.PLAYING && song.id == id)
                 {
                     posM = i;
                     break;
@@ -541,7 +541,7 @@ namespace CalleRia
             int extractPos = -1;
             for (; i_extract < this.playlist.Count; i_extract++)
             {
-                if (this.playlist[i_extract] != null && this.playlist[i_extract].state == 1)
+                if (this.playlist[i_extract] != null && this.playlist[i_extract].state == Song.State.ORDER)
                 {
                     extractPos = i_extract;
                     break;
@@ -586,7 +586,7 @@ namespace CalleRia
             int extractPos = -1;
             for (; i_extract < this.playlist.Count; i_extract++)
             {
-                if (this.playlist[i_extract] != null && this.playlist[i_extract].state != -1)
+                if (this.playlist[i_extract] != null && this.playlist[i_extract].state != Song.State.DELETE)
                 {
                     extractPos = i_extract;
                     break;
@@ -622,7 +622,7 @@ namespace CalleRia
             for (; i < this.playlist.Count; i++)
             {
                 song = this.playlist[i];
-                if (song != null && song.state == 11)
+                if (song != null && song.state == Song.State.PLAYING)
                 {
                     posN = i;
                     break;
@@ -631,7 +631,7 @@ namespace CalleRia
             int extractPos = -1;
             for (int i_extract = posN + 1; i_extract < this.playlist.Count; i_extract++)
             {
-                if (this.playlist[i_extract] != null && this.playlist[i_extract].state == 1)
+                if (this.playlist[i_extract] != null && this.playlist[i_extract].state == Song.State.ORDER)
                 {
                     extractPos = i_extract;
                     break;
@@ -684,7 +684,7 @@ namespace CalleRia
             int extractPos = -1;
             for (int i_extract = 0; i_extract < this.playlist.Count; i_extract++)
             {
-                if (this.playlist[i_extract] != null && this.playlist[i_extract].state != -1)
+                if (this.playlist[i_extract] != null && this.playlist[i_extract].state != Song.State.DELETE)
                 {
                     extractPos = i_extract;
                     break;
@@ -733,7 +733,7 @@ namespace CalleRia
             for (; i < this.playlist.Count; i++)
             {
                 song = this.playlist[i];
-                if (song != null && song.state == 11)
+                if (song != null && song.state == Song.State.PLAYING)
                 {
                     posN = i;
                     break;
@@ -849,9 +849,9 @@ namespace CalleRia
                 Song song = this.playlist[i];
                 if (song != null)
                 {
-                    if (song.state == 1)
+                    if (song.state == Song.State.ORDER)
                     {
-                        song.state = 11;
+                        song.state = Song.State.PLAYING;
                         MusicSystem.instance.playingSong = song;
                         return;
                     }
@@ -1027,7 +1027,7 @@ namespace CalleRia
             int indexCur = -1;
             for (int i = 0; i < this.playlist.Count; i++)
             {
-                if (this.playlist[i].state != -1 && this.playlist[i].name == song.name && this.playlist[i].singer == song.singer)
+                if (this.playlist[i].state != Song.State.DELETE && this.playlist[i].name == song.name && this.playlist[i].singer == song.singer)
                 {
                     indexCur = i;
                     break;
@@ -1042,7 +1042,7 @@ namespace CalleRia
             else
             {
                 for (int i = indexCur + 1; i < this.playlist.Count; i++){
-                    if (this.playlist[i].state != -1)
+                    if (this.playlist[i].state != Song.State.DELETE)
                     {
                         return this.playlist[i];
                     }
@@ -1059,7 +1059,7 @@ namespace CalleRia
         {
             for (int i = 0; i < playlist.Count; i++)
             {
-                if (playlist[i].state != -1)
+                if (playlist[i].state != Song.State.DELETE)
                 {
                     return this.playlist[i];
                 }

@@ -9,8 +9,7 @@ namespace CalleRia
 			this.id = -1;
 			this.name = "";
 			this.singer = "";
-			// Starts in State.ORDER.
-			this.state = 1;
+			this.state = State.ORDER;
 			this.userName = "";
 			this.price = 0;
 			this.errorTimes = 0;
