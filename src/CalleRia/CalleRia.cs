@@ -416,8 +416,7 @@ namespace CalleRia
                     }
                     using (StreamReader reader = new StreamReader(stream, Encoding.UTF8))
                     {
-                        string result = reader.ReadToEnd();
-                        return result;
+                        return reader.ReadToEnd();
                     }
                 }
             }

@@ -124,8 +124,7 @@ namespace CalleRia
         public void getSongPlatform()
         {
             // The platform is always set to WANGYI, whatever was chosen before.
-            int localSongPlatform = SongPlatform.WANGYI;
-            this.songPlatform = localSongPlatform;
+            this.songPlatform = SongPlatform.WANGYI;
         }
         #endregion
 

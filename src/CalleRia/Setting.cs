@@ -73,18 +73,18 @@ namespace CalleRia
             {
                 this.font = "宋体";
                 this.size = 40;
-                // The integer goes through string and back unchanged; FromArgb(int) reads it as
-                // ARGB, so with alpha 0 these defaults are fully transparent colours.
-                this.color = Color.FromArgb(Int32.Parse(Convert.ToString(16748544, 10)));
+                // FromArgb(int) reads the integer as ARGB, so with alpha 0 these defaults are fully
+                // transparent colours.
+                this.color = Color.FromArgb(16748544);
                 this.opacity = 100;
-                this.backColor = Color.FromArgb(Int32.Parse(Convert.ToString(0, 10)));
+                this.backColor = Color.FromArgb(0);
                 this.backOpacity = 0;
                 this.bold = false;
                 this.italic = false;
                 this.underline = false;
 
                 this.useOutline = false;
-                this.outlineBackColor = Color.FromArgb(Int32.Parse(Convert.ToString(16748544, 10)));
+                this.outlineBackColor = Color.FromArgb(16748544);
                 this.outlineSize = 2;
                 this.outlineOpacity = 100;
             }

@@ -64,7 +64,7 @@ namespace Common
         {
             // ToLongTimeString follows the current culture, so the text format depends on the
             // machine settings.
-            return dt.ToLongTimeString().ToString();
+            return dt.ToLongTimeString();
         }
         /// <summary>
         /// 获取DateTimeByThemestamp的标准时间
@@ -72,7 +72,7 @@ namespace Common
         /// <returns></returns>
         public static string GetTimeHHMMSSByTimeStamp(long timeStamp)
         {
-            return GetDateTimeByTimeStamp(timeStamp).ToLongTimeString().ToString();
+            return GetDateTimeByTimeStamp(timeStamp).ToLongTimeString();
         }
         /// <summary>
         /// 获取当前时间
@@ -80,7 +80,7 @@ namespace Common
         /// <returns></returns>
         public static string GetTimeHHMMSS()
         {
-            return DateTime.Now.ToLongTimeString().ToString();
+            return DateTime.Now.ToLongTimeString();
         }
         #endregion
 
@@ -109,8 +109,7 @@ namespace Common
                     }
                     using (StreamReader reader = new StreamReader(stream, Encoding.UTF8))
                     {
-                        string result = reader.ReadToEnd();
-                        return result;
+                        return reader.ReadToEnd();
                     }
                 }
             }
@@ -260,7 +259,6 @@ namespace Common
 
         public static bool IsRegeditExit(string name)
         {
-            bool _exit = false;
             string[] subkeyNames;
 
             RegistryKey root = Registry.LocalMachine;
@@ -273,12 +271,11 @@ namespace Common
                 {
                     if (keyName == name)
                     {
-                        _exit = true;
-                        return _exit;
+                        return true;
                     }
                 }
             }
-            return _exit;
+            return false;
         }
     }
 }
