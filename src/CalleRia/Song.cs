@@ -23,61 +23,61 @@ namespace CalleRia
 			{
 				return "";
 			}
+			// With no singer, the search text is just the song name.
 			if (Common.Common.isEmptyString(song.singer))
 			{
 				return song.name;
 			}
-			// With no singer, the search text is just the song name.
 			return song.singer + " - " + song.name;
 		}
 		public static Song generateSongByString(string username, string orderString, bool isFree)
 		{
 			orderString = orderString.Trim();
-			bool flag = false;
+			bool hasPrefix = false;
 			// The three loops accept the prefix followed by an ASCII comma, a full-width comma or
 			// a space, and repeated prefixes are stripped too.
 			while (orderString.StartsWith("点歌,"))
 			{
 				orderString = orderString.Substring("点歌,".Length);
 				orderString = orderString.Trim();
-				flag = true;
+				hasPrefix = true;
 			}
 			while (orderString.StartsWith("点歌，"))
 			{
 				orderString = orderString.Substring("点歌，".Length);
 				orderString = orderString.Trim();
-				flag = true;
+				hasPrefix = true;
 			}
 			while (orderString.StartsWith("点歌 "))
 			{
 				orderString = orderString.Substring("点歌 ".Length);
 				orderString = orderString.Trim();
-				flag = true;
+				hasPrefix = true;
 			}
 			// Only messages that carry the prefix are requests; any other message yields null.
-			if (!flag)
+			if (!hasPrefix)
 			{
 				return null;
 			}
 			// Splits on both the ASCII comma and the full-width comma. For example, "Title，Singer"
 			// gives name "Title" and singer "Singer". Parts after the second are ignored, and the
 			// parts are not trimmed.
-			string[] array = orderString.Split(new char[]
+			string[] parts = orderString.Split(new char[]
 			{
 				',', 
 				'，'
 			});
-			if (array.Length == 0)
+			if (parts.Length == 0)
 			{
 				return null;
 			}
 			return new Song
 			{
-				name = array[0], 
+				name = parts[0], 
 				userName = username, 
 				orderTime = Common.Common.GetTimeStamp(), 
 				isFree = isFree, 
-				singer = ((array.Length > 1) ? array[1] : "")
+				singer = parts.Length > 1 ? parts[1] : ""
 			};
 		}
 		public int id;
