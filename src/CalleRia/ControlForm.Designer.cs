@@ -66,8 +66,8 @@ namespace CalleRia
             this.columnHeader10 = new System.Windows.Forms.ColumnHeader();
             this.tabPage4 = new System.Windows.Forms.TabPage();
             this.freePlayModeGroupBox = new System.Windows.Forms.GroupBox();
-            this.freePlayModeSequenceRadioButton = new System.Windows.Forms.RadioButton();
             this.freePlayModeRandomRadioButton = new System.Windows.Forms.RadioButton();
+            this.freePlayModeSequenceRadioButton = new System.Windows.Forms.RadioButton();
             this.freeUseCheckBox = new System.Windows.Forms.CheckBox();
             this.freeGroupBox = new System.Windows.Forms.GroupBox();
             this.freeCutCheckBox = new System.Windows.Forms.CheckBox();
@@ -484,8 +484,8 @@ namespace CalleRia
             // 
             // freePlayModeGroupBox
             // 
-            this.freePlayModeGroupBox.Controls.Add(this.freePlayModeSequenceRadioButton);
             this.freePlayModeGroupBox.Controls.Add(this.freePlayModeRandomRadioButton);
+            this.freePlayModeGroupBox.Controls.Add(this.freePlayModeSequenceRadioButton);
             this.freePlayModeGroupBox.Location = new System.Drawing.Point(252, 454);
             this.freePlayModeGroupBox.Margin = new System.Windows.Forms.Padding(4);
             this.freePlayModeGroupBox.Name = "freePlayModeGroupBox";
@@ -495,31 +495,31 @@ namespace CalleRia
             this.freePlayModeGroupBox.TabStop = false;
             this.freePlayModeGroupBox.Text = "播放方式";
             // 
-            // freePlayModeSequenceRadioButton
-            // 
-            this.freePlayModeSequenceRadioButton.AutoSize = true;
-            this.freePlayModeSequenceRadioButton.Location = new System.Drawing.Point(8, 46);
-            this.freePlayModeSequenceRadioButton.Margin = new System.Windows.Forms.Padding(4);
-            this.freePlayModeSequenceRadioButton.Name = "freePlayModeSequenceRadioButton";
-            this.freePlayModeSequenceRadioButton.Size = new System.Drawing.Size(88, 19);
-            this.freePlayModeSequenceRadioButton.TabIndex = 1;
-            this.freePlayModeSequenceRadioButton.TabStop = true;
-            this.freePlayModeSequenceRadioButton.Text = "随机播放";
-            this.freePlayModeSequenceRadioButton.UseVisualStyleBackColor = true;
-            this.freePlayModeSequenceRadioButton.CheckedChanged += new System.EventHandler(this.freePlayModeRadioButton_CheckedChanged);
-            // 
             // freePlayModeRandomRadioButton
             // 
             this.freePlayModeRandomRadioButton.AutoSize = true;
-            this.freePlayModeRandomRadioButton.Location = new System.Drawing.Point(8, 19);
+            this.freePlayModeRandomRadioButton.Location = new System.Drawing.Point(8, 46);
             this.freePlayModeRandomRadioButton.Margin = new System.Windows.Forms.Padding(4);
             this.freePlayModeRandomRadioButton.Name = "freePlayModeRandomRadioButton";
-            this.freePlayModeRandomRadioButton.Size = new System.Drawing.Size(118, 19);
-            this.freePlayModeRandomRadioButton.TabIndex = 0;
+            this.freePlayModeRandomRadioButton.Size = new System.Drawing.Size(88, 19);
+            this.freePlayModeRandomRadioButton.TabIndex = 1;
             this.freePlayModeRandomRadioButton.TabStop = true;
-            this.freePlayModeRandomRadioButton.Text = "顺序循环播放";
+            this.freePlayModeRandomRadioButton.Text = "随机播放";
             this.freePlayModeRandomRadioButton.UseVisualStyleBackColor = true;
             this.freePlayModeRandomRadioButton.CheckedChanged += new System.EventHandler(this.freePlayModeRadioButton_CheckedChanged);
+            // 
+            // freePlayModeSequenceRadioButton
+            // 
+            this.freePlayModeSequenceRadioButton.AutoSize = true;
+            this.freePlayModeSequenceRadioButton.Location = new System.Drawing.Point(8, 19);
+            this.freePlayModeSequenceRadioButton.Margin = new System.Windows.Forms.Padding(4);
+            this.freePlayModeSequenceRadioButton.Name = "freePlayModeSequenceRadioButton";
+            this.freePlayModeSequenceRadioButton.Size = new System.Drawing.Size(118, 19);
+            this.freePlayModeSequenceRadioButton.TabIndex = 0;
+            this.freePlayModeSequenceRadioButton.TabStop = true;
+            this.freePlayModeSequenceRadioButton.Text = "顺序循环播放";
+            this.freePlayModeSequenceRadioButton.UseVisualStyleBackColor = true;
+            this.freePlayModeSequenceRadioButton.CheckedChanged += new System.EventHandler(this.freePlayModeRadioButton_CheckedChanged);
             // 
             // freeUseCheckBox
             // 
@@ -1189,8 +1189,8 @@ namespace CalleRia
         private System.Windows.Forms.ColumnHeader columnHeader10;
         private System.Windows.Forms.TabPage tabPage4;
         private System.Windows.Forms.GroupBox freePlayModeGroupBox;
-        private System.Windows.Forms.RadioButton freePlayModeSequenceRadioButton;
         private System.Windows.Forms.RadioButton freePlayModeRandomRadioButton;
+        private System.Windows.Forms.RadioButton freePlayModeSequenceRadioButton;
         private System.Windows.Forms.CheckBox freeUseCheckBox;
         private System.Windows.Forms.GroupBox freeGroupBox;
         private System.Windows.Forms.CheckBox freeCutCheckBox;

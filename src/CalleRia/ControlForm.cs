@@ -82,9 +82,8 @@ namespace CalleRia
 
                 freeUseCheckBox.Checked = setting.freeList.getIsUseFreeList();
                 freeCutCheckBox.Checked = setting.freeList.getIsFreeCut();
-                // 两个单选框的名字与文字相反: freePlayModeSequenceRadioButton显示"随机播放"
-                freePlayModeSequenceRadioButton.Checked = setting.freeList.getFreePlayMode() == Setting.FreeList.FreePlayMode.RANDOM;
-                freePlayModeRandomRadioButton.Checked = setting.freeList.getFreePlayMode() == Setting.FreeList.FreePlayMode.SEQUENCE;
+                freePlayModeRandomRadioButton.Checked = setting.freeList.getFreePlayMode() == Setting.FreeList.FreePlayMode.RANDOM;
+                freePlayModeSequenceRadioButton.Checked = setting.freeList.getFreePlayMode() == Setting.FreeList.FreePlayMode.SEQUENCE;
 
                 orderAnybodyRadioButton.Checked = setting.orderLimit.getLimitMode() == Setting.OrderLimit.LimitMode.ANYBODY;
                 orderGiftRadioButton.Checked = setting.orderLimit.getLimitMode() == Setting.OrderLimit.LimitMode.GIFT;
@@ -459,14 +458,11 @@ namespace CalleRia
             play();
         }
 
-        /// <summary>
-        /// 单选框的名字与文字相反: 显示"随机播放"的是freePlayModeSequenceRadioButton
-        /// </summary>
         private void freePlayModeRadioButton_CheckedChanged(object sender, EventArgs e)
         {
             if (!isLoadingSetting && ((RadioButton)sender).Checked)
             {
-                MusicSystem.instance.setting.freeList.setFreePlayMode(sender == freePlayModeSequenceRadioButton
+                MusicSystem.instance.setting.freeList.setFreePlayMode(sender == freePlayModeRandomRadioButton
                     ? Setting.FreeList.FreePlayMode.RANDOM
                     : Setting.FreeList.FreePlayMode.SEQUENCE, true);
             }

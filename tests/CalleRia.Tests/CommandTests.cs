@@ -55,7 +55,7 @@ namespace CalleRia.Tests
                 Ui.Find("fontButton").Text, ((Panel)Ui.Find("foreColorPanel")).BackColor.ToArgb(), ((Panel)Ui.Find("backgroundPanel")).BackColor.ToArgb(),
                 Ui.Find("foreColorAplha").Text, Ui.Find("backGroundAlpha").Text, ((NumericUpDown)Ui.Find("sizeNumericUpDown")).Value,
                 Checked("isB"), Checked("isI"), Checked("isU"), Checked("freeUseCheckBox"), Checked("freeCutCheckBox"),
-                Checked("freePlayModeRandomRadioButton"), Checked("orderGiftRadioButton"), Ui.Find("orderGiftPriceTextBox").Text,
+                Checked("freePlayModeSequenceRadioButton"), Checked("orderGiftRadioButton"), Ui.Find("orderGiftPriceTextBox").Text,
                 Checked("isColdcheckBox"), Ui.Find("coldSecondTextBox").Text, Checked("isPlayingCheckBox"), Checked("isLyricsCheckBox"),
                 Checked("isNextInfoCheckBox"), Checked("isOrderInfoCheckBox"), ((ListView)Ui.Find("freeListView")).Items.Count));
             Assert.Equal("微软雅黑|-16776961|-1|80|50|36|True|False|True|True|False|True|True|5|True|30|True|False|True|False|2", shown);

@@ -94,10 +94,10 @@ namespace CalleRia.Tests
             {
                 Ui.On<CheckBox>("freeUseCheckBox").Checked = false;
                 Ui.On<CheckBox>("freeCutCheckBox").Checked = false;
-                Ui.On<RadioButton>("freePlayModeSequenceRadioButton").Checked = true;
                 Ui.On<RadioButton>("freePlayModeRandomRadioButton").Checked = true;
+                Ui.On<RadioButton>("freePlayModeSequenceRadioButton").Checked = true;
             }));
-            Assert.Equal("随机播放", Ui.Get(() => Ui.Find("freePlayModeSequenceRadioButton").Text));
+            Assert.Equal("随机播放", Ui.Get(() => Ui.Find("freePlayModeRandomRadioButton").Text));
             Assert.False(MusicSystem.instance.setting.freeList.getIsUseFreeList());
         }
     }
